@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace BELBEFEN.DC.FEW.FileProcessingService.Service.ReferenceData.Model;
 
 public class ReferenceDataItem
@@ -12,6 +14,10 @@ public class ReferenceDataItem
         Code = code;
     }
 
+    /// <summary>
+    /// The constructor that a JSON reader uses; Name is then read through its setter.
+    /// </summary>
+    [JsonConstructor]
     public ReferenceDataItem(int id, int code, int? categoryCode)
     {
         Id = id;
