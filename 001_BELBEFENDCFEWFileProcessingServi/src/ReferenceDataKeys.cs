@@ -13,6 +13,8 @@ public class ReferenceDataKeys : IReferenceDataKeys
 
     public string DisabilityFieldKey => "Disability";
 
+    public string RoleFieldKey => "Role";
+
     public string SubRoleFieldKey => "SubRole";
 
     public string MostSeniorLeaderFieldKey => "MostSeniorLeader";
@@ -48,4 +50,6 @@ public class ReferenceDataKeys : IReferenceDataKeys
     public string IndustryExperienceDuration => "IndustryExperienceDuration";
 
     public string CurrentIndustryExperience => "CurrentIndustryExperience";
+
+    public string DfEProgramme => "DfEProgramme";
 }

@@ -11,6 +11,8 @@ public interface IReferenceDataKeys
 
     string DisabilityFieldKey { get; }
 
+    string RoleFieldKey { get; }
+
     string SubRoleFieldKey { get; }
 
     string MostSeniorLeaderFieldKey { get; }
@@ -46,4 +48,6 @@ public interface IReferenceDataKeys
     string IndustryExperienceDuration { get; }
 
     string CurrentIndustryExperience { get; }
+
+    string DfEProgramme { get; }
 }

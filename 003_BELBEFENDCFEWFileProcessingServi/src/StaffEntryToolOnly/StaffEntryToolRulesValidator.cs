@@ -37,10 +37,13 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.StaffEntryToolOnly
             RuleFor(afr => afr.FurtherEducationDuration).NotEmpty().WithErrorCode("FD_FurtherEducationDuration_MA");
             RuleFor(afr => afr.NumberContracts).NotEmpty().WithErrorCode("FD_NumberContracts_MA");
             RuleFor(afr => afr.MainContract).NotEmpty().WithErrorCode("FD_MainContract_ME");
-            // This check, and the one on the next line, reach through MainContract, which line 35
-            // requires separately under its own error code.
-            RuleFor(afr => afr.MainContract.ContractType).NotEmpty().WithErrorCode("FD_ContractType_MA");
-            RuleFor(afr => afr.MainContract.PayRise).NotEmpty().WithErrorCode("FD_PayRise_MA");
+            // These two checks reach through MainContract, so they run only when it is present; a
+            // missing MainContract is reported by FD_MainContract_ME above.
+            When(afr => afr.MainContract != null, () =>
+            {
+                RuleFor(afr => afr.MainContract.ContractType).NotEmpty().WithErrorCode("FD_ContractType_MA");
+                RuleFor(afr => afr.MainContract.PayRise).NotEmpty().WithErrorCode("FD_PayRise_MA");
+            });
             RuleFor(afr => afr.JobRole).NotEmpty().WithErrorCode("FD_SubRole_MA");
         }
 
