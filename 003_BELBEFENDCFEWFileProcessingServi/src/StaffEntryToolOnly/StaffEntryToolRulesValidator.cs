@@ -50,9 +50,9 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.StaffEntryToolOnly
         private void CrossFieldValidationRules()
         {
 
-            // Both teaching blocks key on role code 3. This block runs only when at least one
-            // JobRole entry has that code, and the block at line 79 covers exactly the opposite
-            // case, so every record gets exactly one of the two sets.
+            // Both teaching blocks key on the teacher role code. This block runs only when at least
+            // one JobRole entry has that code, and the next block covers exactly the opposite case,
+            // so every record gets exactly one of the two sets.
             When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == 3), () =>
             {
                 // RuleFor(x => x) validates the whole record rather than one property, so failures
@@ -150,8 +150,8 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.StaffEntryToolOnly
                     .WithErrorCode("CF_TeacherQualificationStudied_04");
             });
 
-            // This uses the same condition as line 122, kept as its own block for the funding
-            // field.
+            // This uses the same condition as the block above, kept as its own block for the
+            // funding field.
             When(x => x.TeacherData?.HighestTeachingQualification == null || x.TeacherData.HighestTeachingQualification == default(int), () =>
             {
                 RuleFor(x => x)

@@ -60,7 +60,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Teacher
             });
 
             // Studied and funding must be supplied together or omitted together. This rule catches
-            // funding without studied. The rule at 66 catches studied without funding.
+            // funding without studied. The next rule catches studied without funding.
             When(x => !x.TeacherQualificationStudiedSpecified, () =>
             {
                 // Both values go into the message state so the report shows the pair that
