@@ -98,10 +98,11 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
 
         public void CrossFieldValidationRules()
         {
-            // The most senior leader flag of 1 requires at least one job role with role code 1.
+            // The most senior leader flag of 1 requires at least one job role with the senior leader
+            // role code.
             When(x => x.JobRole != null && x.MostSeniorLeader == 1, () =>
             {
-                RuleFor(x => x.JobRole.Any(y => y.Role == 1))
+                RuleFor(x => x.JobRole.Any(y => y.Role == (int)JobRoleIdentifier.SeniorLeader))
                     .Equal(true)
                     .WithErrorCode("CF_MostSeniorLeader_01");
             });
@@ -500,7 +501,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
             When(s => s.CampusID != null, () =>
             {
                 RuleFor(l => l.CampusID)
-                   .MatchesRegex("^[A-Za-z0-9]{1,8}$")
+                   .MatchesRegex(Regexes.CampId)
                    .WithErrorCode("BR_CampId_01")
                    .WithState(s => BuildErrorMessageParameters(RuleParameterKeys.CampusID.ToString(), s.CampusID));
 
@@ -514,12 +515,12 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
             // A name is 1 to 100 characters with no digits, line breaks, tabs, pipes or double
             // quotes.
             RuleFor(l => l.FirstName)
-                .MatchesRegex("^[^0-9\\r\\n\\t|\"]{1,100}$")
+                .MatchesRegex(Regexes.Name)
                 .WithErrorCode("BR_FirstName_01")
                 .WithState(s => BuildErrorMessageParameters(RuleParameterKeys.FirstName.ToString(), s.FirstName));
 
             RuleFor(l => l.LastName)
-                .MatchesRegex("^[^0-9\\r\\n\\t|\"]{1,100}$")
+                .MatchesRegex(Regexes.Name)
                 .When(s => s.LastName != null)
                 .WithErrorCode("BR_LastName_01")
                 .WithState(s => BuildErrorMessageParameters(RuleParameterKeys.LastName.ToString(), s.LastName));

@@ -3,6 +3,7 @@ using System.Linq;
 using BELBEFEN.DC.FEW.FileProcessingService.Model.Loose;
 using BELBEFEN.DC.FEW.FileProcessingService.Rules.Abstract;
 using BELBEFEN.DC.FEW.FileProcessingService.Rules.Constants;
+using BELBEFEN.DC.FEW.ValidationConstants;
 using FluentValidation;
 
 namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.StaffEntryToolOnly
@@ -53,7 +54,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.StaffEntryToolOnly
             // Both teaching blocks key on the teacher role code. This block runs only when at least
             // one JobRole entry has that code, and the next block covers exactly the opposite case,
             // so every record gets exactly one of the two sets.
-            When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == 3), () =>
+            When(x => x.JobRole != null && x.JobRole.Any(r => r.Role == (int)JobRoleIdentifier.Teacher), () =>
             {
                 // RuleFor(x => x) validates the whole record rather than one property, so failures
                 // are reported against the record and told apart only by their error codes.
@@ -93,7 +94,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.StaffEntryToolOnly
             // A null JobRole falls into this block as well, so a record with no roles must carry
             // no teaching details. This matches the FD_SubRole_MA check, which also reports the
             // missing role list.
-            When(x => x.JobRole == null || x.JobRole.All(r => r.Role != 3), () =>
+            When(x => x.JobRole == null || x.JobRole.All(r => r.Role != (int)JobRoleIdentifier.Teacher), () =>
             {
                 RuleFor(x => x)
                     .Must(x => x.TeacherData?.MainSubjectTaught == null || x.TeacherData?.MainSubjectTaught == default(int))
