@@ -33,6 +33,6 @@ public class RuleSetNameBuilder : IRuleSetNameBuilder
     public string Build()
     {
         // Joins enum member names; an empty list gives an empty string.
-        return (string.Join(",", _resultRuleSetNames));
+        return string.Join(",", _resultRuleSetNames);
     }
 }

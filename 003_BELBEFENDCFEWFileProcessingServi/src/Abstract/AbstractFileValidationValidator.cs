@@ -75,7 +75,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Abstract
         /// </summary>
         protected IEnumerable<IErrorMessageParameter> BuildErrorMessageParameters(Dictionary<string, string> values)
         {
-            return values.Select(x => new ErrorMessageParameter(x.Key, x.Value)).AsEnumerable();
+            return values.Select(x => new ErrorMessageParameter(x.Key, x.Value));
         }
 
         /// <summary>

@@ -133,15 +133,15 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.MainContract
 
         public void StaffEntryToolExcludedRules()
         {
-            // The contract type is checked as a nullable value, so a missing type is passed to the
-            // lookup rather than skipped here.
-            RuleFor(s => IsValidLookup(ReferenceDataKeys.MainContractType, (int?)s.ContractType))
+            // A missing contract type reads as 0, so it is passed to the lookup rather than skipped
+            // here.
+            RuleFor(s => IsValidLookup(ReferenceDataKeys.MainContractType, s.ContractType))
                 .Equal(true)
                 .WithErrorCode("BR_ContractType_01")
                 .WithState(s => BuildErrorMessageParameters(nameof(s.ContractType), s.ContractType));
 
             // The pay-rise code goes through the same reference-data check, against its own key.
-            RuleFor(s => IsValidLookup(ReferenceDataKeys.PayRise, (int?)s.PayRise))
+            RuleFor(s => IsValidLookup(ReferenceDataKeys.PayRise, s.PayRise))
                 .Equal(true)
                 .WithErrorCode("BR_PayRise_01")
                 .WithState(s => BuildErrorMessageParameters(nameof(s.PayRise), s.PayRise));

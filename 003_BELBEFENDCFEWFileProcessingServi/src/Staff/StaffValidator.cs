@@ -127,7 +127,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
             When(x => x.FTESpecified == false && x.MainContract != null, () =>
             {
                 RuleFor(x =>
-                    ValidationConstants.RuleLookupValues.PermanentContractTypes.Contains(x.MainContract.ContractType))
+                    RuleLookupValues.PermanentContractTypes.Contains(x.MainContract.ContractType))
                     .Equal(false)
                     .WithErrorCode("CF_FTE_01");
             });
@@ -135,7 +135,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
             When(x => x.FTESpecified && x.MainContract != null, () =>
             {
                 RuleFor(x =>
-                        ValidationConstants.RuleLookupValues.PermanentContractTypes.Contains(x.MainContract.ContractType))
+                        RuleLookupValues.PermanentContractTypes.Contains(x.MainContract.ContractType))
                     .Equal(true)
                     .WithErrorCode("CF_FTE_02");
             });
@@ -668,13 +668,11 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
                 // Adding the span to DateTime.MinValue (year 1) and taking Year - 1 counts whole
                 // elapsed years. For example, a start of 2015-09-01 and an end of 2020-07-31 give
                 // 1795 days, which lands in year 5, so the method returns 4.
-                DateTime tmpDate = DateTime.MinValue + (employmentEndDate - employmentStartDate);
-                return tmpDate.Year - 1;
+                return (DateTime.MinValue + (employmentEndDate - employmentStartDate)).Year - 1;
             }
             else
             {
-                DateTime tmpDate = DateTime.MinValue + (academicYearEnd - employmentStartDate);
-                return tmpDate.Year - 1;
+                return (DateTime.MinValue + (academicYearEnd - employmentStartDate)).Year - 1;
             }
         }
 
@@ -704,7 +702,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
         /// </returns>
         protected override Dictionary<RuleSetNames, Action> ConfigureRuleSets()
         {
-            var config = new Dictionary<RuleSetNames, Action>
+            return new Dictionary<RuleSetNames, Action>
             {
                 { RuleSetNames.FieldDefinition, FieldDefinitionRules },
                 { RuleSetNames.CrossField, CrossFieldValidationRules },
@@ -712,8 +710,6 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
                 { RuleSetNames.StaffEntryToolExcluded, StaffEntryToolExcludedRules },
                 { RuleSetNames.CrossRecord, CrossRecordValidationRules }
             };
-
-            return config;
         }
 
         private string BuildSubRoleErrorParametersForInvalidSubRoles(
@@ -766,11 +762,9 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Staff
             int roleCode,
             HashSet<int> subRoleCodes)
         {
-            var invalidJobRoles = jobRoles
+            return jobRoles
                 .Where(jobRole => subRoleCodes.Contains(jobRole.SubRole))
                 .Where(jobRole => jobRole.Role != roleCode);
-
-            return invalidJobRoles;
         }
 
         private string GetDfEProgrammesParticipatedIn(MessageStaffDataTeacherDataParticipatedInDfEProgrammes[] participatedInDfEProgrammes)

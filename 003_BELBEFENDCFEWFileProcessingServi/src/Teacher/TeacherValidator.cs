@@ -115,7 +115,7 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Teacher
                         .Count(y => y.DfEProgramme == 10)).LessThanOrEqualTo(0)
                     .WithState(s =>
                         this.BuildErrorMessageParameters(Constants.FieldNames.DfEProgramme, string.Join(",", s.ParticipatedInDfEProgrammes.Select(p => p.DfEProgramme))))
-                    .WithErrorCode($"CR_ParticpatedInDfEProgrammes_01");
+                    .WithErrorCode("CR_ParticpatedInDfEProgrammes_01");
 
                 // This compares against the same constant that is used for
                 // HighestTeachingQualification. Changing that constant also changes which
@@ -124,12 +124,12 @@ namespace BELBEFEN.DC.FEW.FileProcessingService.Rules.Teacher
                         .Count(y => y.DfEProgramme == NoTeacherTrainingQualification)).LessThanOrEqualTo(0)
                     .WithState(s =>
                         this.BuildErrorMessageParameters(Constants.FieldNames.DfEProgramme, string.Join(",", s.ParticipatedInDfEProgrammes.Select(p => p.DfEProgramme))))
-                    .WithErrorCode($"CR_ParticpatedInDfEProgrammes_02");
+                    .WithErrorCode("CR_ParticpatedInDfEProgrammes_02");
 
                 RuleFor(x => x.ParticipatedInDfEProgrammes)
                     .Must(x => !HasDuplicateDfeProgrammes(x)).WithState(s =>
                         this.BuildErrorMessageParameters(Constants.FieldNames.DfEProgramme, string.Join(",", s.ParticipatedInDfEProgrammes.GroupBy(p => p.DfEProgramme).Where(p => p.Count() > 1).Select(p => p.Key))))
-                    .WithErrorCode($"CR_ParticpatedInDfEProgrammes_03");
+                    .WithErrorCode("CR_ParticpatedInDfEProgrammes_03");
             });
 
         }
